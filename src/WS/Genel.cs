@@ -332,4 +332,96 @@ namespace IxneTor.WS
 
     [System.CodeDom.Compiler.GeneratedCode("System.Web.Services", "4.0.30319.1")]
     public delegate void YakitTurleriCompletedEventHandler(object sender, YakitTurleriCompletedEventArgs e);
+
+    [System.CodeDom.Compiler.GeneratedCode("System.Web.Services", "4.0.30319.1")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class TankerLoginCompletedEventArgs : AsyncCompletedEventArgs
+    {
+        private object[] results;
+
+        internal TankerLoginCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState)
+            : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        public DATA Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return (DATA)this.results[0];
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCode("System.Web.Services", "4.0.30319.1")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class YakitTurleriCompletedEventArgs : AsyncCompletedEventArgs
+    {
+        private object[] results;
+
+        internal YakitTurleriCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState)
+            : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        public DataSet Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return (DataSet)this.results[0];
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCode("System.Web.Services", "4.0.30319.1")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class TankerHareketGirisiCompletedEventArgs : AsyncCompletedEventArgs
+    {
+        private object[] results;
+
+        internal TankerHareketGirisiCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState)
+            : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        public int Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return (int)this.results[0];
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCode("System.Web.Services", "4.0.30319.1")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class YakitHareketiKaydetCompletedEventArgs : AsyncCompletedEventArgs
+    {
+        private object[] results;
+
+        internal YakitHareketiKaydetCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState)
+            : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        public int Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return (int)this.results[0];
+            }
+        }
+    }
 }
