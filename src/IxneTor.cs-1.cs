@@ -108,6 +108,7 @@ namespace IxneTor
 					MessageBox.Show("Tanimlamalar eksik");
 					frmAyar frm = new frmAyar();
 					frm.ShowDialog();
+					dtyakit = db.GetDataTable("Select top 1 * from Yakitlar");
 				}
             
 			//Port , date readout from database is containing
