@@ -86,7 +86,8 @@ namespace IxneTor.Tests
 			{
 				form.Show();
 				form.StatusRequest.Abort();
-				form.Aktarim.Abort();
+				Durdur(form.Aktarim);
+				Durdur(form.ProgramThread);
 
 				Assert.Equal("Yıldız Petrol", Yazi(form, "lblBayiAdi"));
 				Assert.Equal("BAY/941-52/30117", Yazi(form, "lbLisans"));
@@ -96,6 +97,16 @@ namespace IxneTor.Tests
 				DataTable sonSatislar = (DataTable)((DataGrid)form.Controls.Find("dataGrid1", true)[0]).DataSource;
 				Assert.Equal(new object[] { "Motorin", 40.50m, 1715.18m }, sonSatislar.Rows[0].ItemArray);
 			}
+		}
+
+		// Stops one of Form1's endless loops. An aborted KayitAktarim or ProgramKontrolMetodu sleeps 5
+		// minutes in its catch block, and Mono lets no process exit before that: once the thread has taken
+		// the abort and sleeps in the catch, Interrupt ends it.
+		static void Durdur(Thread dongu)
+		{
+			dongu.Abort();
+			dongu.Join(1000);
+			dongu.Interrupt();
 		}
 
 		// Runs Form1's upload loop until kalan sales are left and all of them have Kontrol 1, then stops it.
@@ -110,7 +121,7 @@ namespace IxneTor.Tests
 					break;
 				Thread.Sleep(100);
 			}
-			aktarim.Abort();
+			Durdur(aktarim);
 		}
 
 		[Fact]
