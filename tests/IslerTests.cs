@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -40,18 +41,20 @@ namespace IxneTor.Tests
 			return form.Controls.Find(kontrol, true)[0].Text;
 		}
 
+		object[][] Satirlar(string sql)
+		{
+			return db.GetDataTable(sql).Rows.Cast<DataRow>().Select(satir => satir.ItemArray).ToArray();
+		}
+
 		[Fact]
 		public void TanimlamalarMerkezdenPlakayaGoreAlinir()
 		{
+			Tanimla("06 TNK 15");
 			Tanimla("34 TNK 12");
 
-			DataRow tanker = db.GetDataTable("Select * from TankerTanim").Rows[0];
-			Assert.Equal(new object[] { 12, "34 TNK 12", "COM5" }, tanker.ItemArray);
-			Assert.Equal(new object[] { 7, "Yıldız Petrol", "BAY/941-52/30117" }, db.GetDataTable("Select * from BayiTanim").Rows[0].ItemArray);
-			DataTable yakitlar = db.GetDataTable("Select * from Yakitlar order by YakitKodu");
-			Assert.Equal(2, yakitlar.Rows.Count);
-			Assert.Equal(new object[] { 4, "Motorin", 42.35m }, yakitlar.Rows[0].ItemArray);
-			Assert.Equal(new object[] { 6, "Kalorifer Yakıtı", 38.10m }, yakitlar.Rows[1].ItemArray);
+			Assert.Equal(new[] { new object[] { 12, "34 TNK 12", "COM5" } }, Satirlar("Select * from TankerTanim"));
+			Assert.Equal(new[] { new object[] { 7, "Yıldız Petrol", "BAY/941-52/30117" } }, Satirlar("Select * from BayiTanim"));
+			Assert.Equal(new[] { new object[] { 4, "Motorin", 42.35m }, new object[] { 6, "Kalorifer Yakıtı", 38.10m } }, Satirlar("Select * from Yakitlar order by YakitKodu"));
 			using (frmAyar frm = new frmAyar())
 				Assert.Equal("COM5", Yazi(frm, "txtPort"));
 		}
@@ -69,9 +72,8 @@ namespace IxneTor.Tests
 				Assert.Equal("30 TL", Yazi(form, "lblBirimFiyat"));
 				Assert.Equal("1215 TL", Yazi(form, "lblToplamTutar"));
 			}
-			DataTable satislar = db.GetDataTable("Select BayiLisansNo,TankerPlaka,YakitKodu,YakitMiktari,YakitBirimFiyati,YakitTutar,OdemeTipi,Kontrol from TankerSatislari");
-			Assert.Equal(1, satislar.Rows.Count);
-			Assert.Equal(new object[] { "BAY/733-18/20455", "06 TNK 15", 5, 40.50m, 30.00m, 1215.00m, 1, 0 }, satislar.Rows[0].ItemArray);
+			Assert.Equal(new[] { new object[] { "BAY/733-18/20455", "06 TNK 15", 5, 40.50m, 30.00m, 1215.00m, 1, 0 } },
+				Satirlar("Select BayiLisansNo,TankerPlaka,YakitKodu,YakitMiktari,YakitBirimFiyati,YakitTutar,OdemeTipi,Kontrol from TankerSatislari"));
 		}
 
 		[Fact]
@@ -110,7 +112,7 @@ namespace IxneTor.Tests
 		}
 
 		// Runs Form1's upload loop until kalan sales are left and all of them have Kontrol 1, then stops it.
-		static void Aktar(Form1 form, DB db, int kalan)
+		void Aktar(Form1 form, int kalan)
 		{
 			Thread aktarim = new Thread(form.KayitAktarim);
 			aktarim.Start();
@@ -134,9 +136,9 @@ namespace IxneTor.Tests
 				form.Tamamla(Kayit40_50);
 				string hareketID = db.GetDataTable("Select HareketID from TankerSatislari").Rows[0][0].ToString();
 
-				Aktar(form, db, 1);
+				Aktar(form, 1);
 
-				Assert.Equal(1, db.GetDataTable("Select Kontrol from TankerSatislari").Rows[0][0]);
+				Assert.Equal(new[] { new object[] { 1 } }, Satirlar("Select Kontrol from TankerSatislari"));
 				string hareketler = File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("VERI"), "hareketler.txt"));
 				Assert.Contains("HareketID=" + hareketID + " TankerPlaka=34 TNK 12 BayiID=7 TankerID=12 ", hareketler);
 				Assert.Contains(" yakitkodu=4 yakitmiktar=40.50 birimfiyat=42.35 tutar=1715.18", hareketler);
@@ -153,7 +155,7 @@ namespace IxneTor.Tests
 				for (int i = 0; i < 201; i++)
 					form.Tamamla(Kayit40_50);
 
-				Aktar(form, db, 171);
+				Aktar(form, 171);
 			}
 			Assert.Equal(171, db.GetDataTable("Select HareketID from TankerSatislari where Kontrol=1").Rows.Count);
 		}
