@@ -65,8 +65,11 @@ static class Program
 						w.Write(new byte[] { 0, 0, 21, 0, 6, 1, 0, 27, 0, 1, 2, 0, 28, 0, 1, 4, 0, 29, 0, 1, 0xFF, 15, 0, 0x07, 0xD0, 0, 0, 2, 0, 0 });
 					else if (type == 0x10) // LOGIN7: every login is accepted
 						Login(w);
-					else if (type == 0x01) // SQL batch: ALL_HEADERS, then the text
-						Execute(w, Encoding.Unicode.GetString(p, (int)BitConverter.ToUInt32(p, 0), p.Length - (int)BitConverter.ToUInt32(p, 0)), new List<SqliteParameter>(), 0xFD);
+					else if (type == 0x01) // SQL batch: ALL_HEADERS, which give their own length, then the text
+					{
+						int headers = (int)BitConverter.ToUInt32(p, 0);
+						Execute(w, Encoding.Unicode.GetString(p, headers, p.Length - headers), new List<SqliteParameter>(), 0xFD);
+					}
 					else if (type == 0x03)
 						Rpc(w, p);
 					else if (type == 0x06) // attention: acknowledged
