@@ -499,6 +499,7 @@ namespace IxneTor
                         IDLE.Abort();
                         IdleControl = false;
                         StatusRequest = new Thread(new ThreadStart(statusrequest));
+                        StatusRequest.Start();
                     }
                     SetTextlblSayacDurum("Satışa Hazır");
                     resimyukleme("C:\\Dravidor\\images\\bitti.png");
