@@ -234,7 +234,7 @@ namespace IxneTor
             for (int i = 0; i < Processes.Length; i++)
             {
                 Process p = Processes[i];
-                if (p.ProcessName.Contains(name))
+                if (p.ProcessName.Contains(name) && p.Id != Process.GetCurrentProcess().Id)
                 {
                     p.Kill();
                 }
@@ -258,6 +258,7 @@ namespace IxneTor
                         {
                             KillProcess("IxneTor");
                             System.Diagnostics.Process.Start(@"C:\Dravidor\IxneTor.exe");
+                            Process.GetCurrentProcess().Kill();
                         }
                     }
                 }

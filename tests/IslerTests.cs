@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -158,6 +159,16 @@ namespace IxneTor.Tests
 				Aktar(form, 171);
 			}
 			Assert.Equal(171, db.GetDataTable("Select HareketID from TankerSatislari where Kontrol=1").Rows.Count);
+		}
+
+		// Job 7: the watchdog's kill of the program's other copies spares its own process, which is to
+		// start the new copy; this test's process is a copy by name, and the test ends only if it lives.
+		[Fact]
+		public void BekciKendiSureciniOldurmez()
+		{
+			Tanimla("34 TNK 12");
+			using (SatisFormu form = new SatisFormu())
+				form.KillProcess(Process.GetCurrentProcess().ProcessName);
 		}
 
 		[Fact]
