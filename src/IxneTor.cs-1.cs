@@ -451,11 +451,13 @@ namespace IxneTor
             else
             {
                 
-                // The image is loaded from a file path on each call. When the call comes from
-                // another thread, exceptions from Invoke are ignored.
+                // The image is loaded from a file path on each call, and the one it replaces is
+                // disposed. When the call comes from another thread, exceptions from Invoke are ignored.
                 Image img = new Bitmap(Text);
 
+                Image eski = pictureBox1.Image;
                 pictureBox1.Image = img;
+                if (eski != null) eski.Dispose();
                 pictureBox1.Refresh();
                 
             }
