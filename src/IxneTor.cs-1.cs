@@ -165,15 +165,15 @@ namespace IxneTor
 
         /// <summary>
         /// Refreshes the recent-sales grid and the server status label every 20000 ms (20 s). The
-        /// query runs before the sleep, so the grid shows data up to 20 s old. Any exception ends
-        /// the loop for good.
+        /// query runs before the sleep, so the grid shows data up to 20 s old. An exception ends
+        /// only that round, and the next one starts 20 s later.
         /// </summary>
         private void sonSatislariCek()
         {
-            try
+            //Put MerkezKontrol labelinde internetin varlığını ve yokluğunu göstermek için metod
+            while (true)
             {
-                //Put MerkezKontrol labelinde internetin varlığını ve yokluğunu göstermek için metod
-                while (true)
+                try
                 {
                     //Select the names,quantity and tutar of the petroleum such as Mazut,Akaryakit
                     this.dtsonsatislar = db.GetDataTable("select TOP(11) Yakitlar.YakitAdi,TankerSatislari.YakitMiktari,TankerSatislari.YakitTutar from Yakitlar,TankerSatislari where TankerSatislari.YakitKodu=Yakitlar.YakitKodu order by SatisTarihi desc");
@@ -189,9 +189,10 @@ namespace IxneTor
                         SetMerkezKontrol("Merkez Offline");
                     }
                 }
-            }
-            catch (Exception)
-            {
+                catch (Exception)
+                {
+                    Thread.Sleep(20000);
+                }
             }
         }
 
