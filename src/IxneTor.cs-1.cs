@@ -116,16 +116,17 @@ namespace IxneTor
 			{
                
 				// The port name comes from the first TankerTanim row. A failure to read it or to
-				// open the port is ignored, and SendCommand then sends nothing while the port is
-				// closed.
+				// open the port is shown on the meter status line, and SendCommand then sends
+				// nothing while the port is closed.
 				spSayac.PortName = db.MyReader("Select Port from TankerTanim").Rows[0]["Port"].ToString();
                 if (!string.IsNullOrEmpty(spSayac.PortName))
                 {
                     spSayac.Open();
                 }
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				SetTextlblSayacDurum(ex.Message);
 			}
 
 			// get data from BayiTanim, TankerTanim and Yakitlar tables by DataTables
