@@ -381,6 +381,7 @@ namespace IxneTor
                             IDLE.Abort();
                             IdleControl = false;
                             StatusRequest = new Thread(new ThreadStart(statusrequest));
+                            StatusRequest.IsBackground = true;
                             StatusRequest.Start();
                         }
                         SetTextlblSayacDurum("Satışa Hazır");
@@ -431,6 +432,7 @@ namespace IxneTor
             count = 0;
 
             StatusRequest = new Thread(new ThreadStart(statusrequest));
+            StatusRequest.IsBackground = true;
             StatusRequest.Start();
         }
 
@@ -504,6 +506,7 @@ namespace IxneTor
                         IDLE.Abort();
                         IdleControl = false;
                         StatusRequest = new Thread(new ThreadStart(statusrequest));
+                        StatusRequest.IsBackground = true;
                         StatusRequest.Start();
                     }
                     SetTextlblSayacDurum("Satışa Hazır");
@@ -785,18 +788,19 @@ namespace IxneTor
 
 
 		/// <summary>
-		/// StatusRequest and Aktarim are not background threads, so they keep the process alive
-		/// after the form closes. The recent-sales and process-check threads are background
-		/// threads.
+		/// StatusRequest, Aktarim, the recent-sales and the process-check threads are background
+		/// threads, so none of them keeps the process alive after the form closes.
 		/// </summary>
 		private void Form1_Load(object sender , EventArgs e)
 		{
 			this.StatusRequest = new Thread(new ThreadStart(statusrequest));
 			this.Aktarim = new Thread(new ThreadStart(KayitAktarim));
 			BayiBilgileriniGetir();
+			this.Aktarim.IsBackground = true;
 			this.Aktarim.Start();
             Aktarim.Priority = ThreadPriority.Lowest;
             StatusRequest.Priority = ThreadPriority.Lowest;
+            StatusRequest.IsBackground = true;
             this.StatusRequest.Start();
 
            
