@@ -8,6 +8,7 @@
 set -eu
 cd "$(dirname "$0")/.."
 export VERI=${VERI:-$(mktemp -d)}
+mkdir -p "$VERI"
 dotnet build IxneTor.slnx -nologo -v q
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 1433 "$VERI/IxneTor.db" src/IxneTor.sql &
 sql=$!
