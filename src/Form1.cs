@@ -284,8 +284,7 @@ namespace IxneTor
 			SP.Read(Data,0,Data.Length);
 
 			//Convert Byte to HEX
-			string HEX = ByteArrayToHex(Data);
-            return HEX;
+			return ByteArrayToHex(Data);
 		}
 
 		//Convert BYTE To HEX
@@ -405,8 +404,7 @@ namespace IxneTor
                 if (SP.BytesToRead == 35 && IsUserRequest == true)
                 {
                     IsUserRequest = false;
-                    string Temp;
-                    Temp = ReadData(spSayac, 35);
+                    string Temp = ReadData(spSayac, 35);
                     
                     SatisIsleminiTamamla(Temp);
                     SendCommand(spSayac, 0xD1);
@@ -537,8 +535,7 @@ namespace IxneTor
 			if(SP.BytesToRead == 35 && IsUserRequest == true)
 			{
                 IsUserRequest = false;
-				string Temp;
-				Temp = ReadData(spSayac,35);;
+				string Temp = ReadData(spSayac,35);
 				SatisIsleminiTamamla(Temp);
 				SendCommand(spSayac,0xD1);
 				// sifirla starts a new polling thread. Here it runs on its own thread so this
@@ -713,7 +710,7 @@ namespace IxneTor
                 //satış yapılan benzin cinsinin tür isminin çekilmesi
                 if (dtyakit.Rows.Count > 0)
                 {
-                    this.lblYakitTuru.Text = string.IsNullOrEmpty(dtyakit.Rows[0]["YakitAdi"].ToString()) ? "" : dtyakit.Rows[0]["YakitAdi"].ToString();
+                    this.lblYakitTuru.Text = dtyakit.Rows[0]["YakitAdi"].ToString();
                 }
             }
 
@@ -901,8 +898,7 @@ namespace IxneTor
                 SetTextTxtBirimFiyat(BirimFiyat.ToString());
 				SetTextTxtToplamTutar(ToplamTutar.ToString());
 				//VT Kayit
-				Guid HareketID = new Guid();
-				HareketID =Guid.NewGuid();
+				Guid HareketID = Guid.NewGuid();
 				// The sale is stored with empty plate and card numbers and payment type 1. VTKayit
 				// writes Kontrol as 0, so KayitAktarim will pick the row up for upload.
 				VTKayit(HareketID,BayiLisansNo,TankerPlaka,DateTime.Now,YakitKodu , ToplamLitre , BirimFiyat , ToplamTutar ,"","","",1 );
