@@ -57,7 +57,7 @@ namespace IxneTor
 		private System.Windows.Forms.MenuItem menuItem2;
 		private System.Windows.Forms.Label lblToplamLitre;
         private System.Windows.Forms.Label lblToplamTutar;
-        private System.Windows.Forms.Label statusBar;
+        private System.Windows.Forms.Label lblSayacDurum;
 		private System.Windows.Forms.Label lblBirimFiyat;
 		private System.Windows.Forms.Label lblMerkezKontrol;
 		private System.Windows.Forms.Label lblTankerPlaka;
@@ -221,9 +221,9 @@ namespace IxneTor
         {
             int count = 0;
             //here we are running through every process
-            foreach (Process w3wp in Process.GetProcesses())
+            foreach (Process p in Process.GetProcesses())
             {
-                if (w3wp.ProcessName.Contains(name))
+                if (p.ProcessName.Contains(name))
                     count++;
             }
             return count;
@@ -328,7 +328,7 @@ namespace IxneTor
 		//Bu method internetin acik olup olmadigini gosterecek
 		private void SetMerkezKontrol(string Text)
 		{
-            if (this.statusBar.InvokeRequired)
+            if (this.lblSayacDurum.InvokeRequired)
             {
                 //Call The parameter
                 SetTextCallBack d = new SetTextCallBack(SetMerkezKontrol);
@@ -341,7 +341,7 @@ namespace IxneTor
 
 		private void SetTextlblSayacDurum(string Text)
 		{
-			if(statusBar.InvokeRequired)
+			if(lblSayacDurum.InvokeRequired)
 			{
 				//Call The parameter
 				SetTextCallBack d = new SetTextCallBack(SetTextlblSayacDurum);
@@ -349,7 +349,7 @@ namespace IxneTor
 				this.Invoke(d, new object[]{Text});
 			}
 			else
-				statusBar.Text  = Text;
+				lblSayacDurum.Text  = Text;
 		}
 		//gonderilecek protokol
 		private void Protokol(object sender , string Protokol)
@@ -865,28 +865,28 @@ namespace IxneTor
 			{
                 // The 35-byte frame arrives as 70 hex characters. This takes characters 24 to 39,
                 // which are the hex digits of bytes 12 to 19 of the frame.
-                string temp2 = temp.Substring(24, 16);
+                string PulserHex = temp.Substring(24, 16);
 
                 // Only the second hex digit of each byte is used, at odd positions 1, 3, ... 15,
                 // so each of the eight bytes contributes one decimal digit.
-                string PulserA1 = temp2.Substring(1, 1);
-                string PulserA2 = temp2.Substring(3, 1);
-                string PulserA3 = temp2.Substring(5, 1);
-                string PulserA4 = temp2.Substring(7, 1);
-                string PulserA5 = temp2.Substring(9, 1);
-                string PulserA6 = temp2.Substring(11, 1);
-                string PulserA7 = temp2.Substring(13, 1);
-                string PulserA8 = temp2.Substring(15, 1);
+                string PulserA1 = PulserHex.Substring(1, 1);
+                string PulserA2 = PulserHex.Substring(3, 1);
+                string PulserA3 = PulserHex.Substring(5, 1);
+                string PulserA4 = PulserHex.Substring(7, 1);
+                string PulserA5 = PulserHex.Substring(9, 1);
+                string PulserA6 = PulserHex.Substring(11, 1);
+                string PulserA7 = PulserHex.Substring(13, 1);
+                string PulserA8 = PulserHex.Substring(15, 1);
 
 				//Veritabanında Bulunan yakıt Kodunu almamız gerekiyor
 				DataTable dtYakit = db.GetDataTable("Select [BirimFiyat],[YakitKodu] from Yakitlar");
 
                 // The digits are put together last byte first, with a comma before the final two.
-                // For example, temp2 "0102030405060708" gives "876543,21", which is 876543.21
+                // For example, PulserHex "0102030405060708" gives "876543,21", which is 876543.21
                 // litres. Convert.ToDecimal reads the comma using the current culture, so the
                 // comma is only a decimal separator where the culture says so.
-                string partiloku = PulserA8 + PulserA7 + PulserA6 + PulserA5 + PulserA4 + PulserA3 + "," + PulserA2 + PulserA1;
-				decimal ToplamLitre = Convert.ToDecimal(partiloku);
+                string ToplamLitreMetni = PulserA8 + PulserA7 + PulserA6 + PulserA5 + PulserA4 + PulserA3 + "," + PulserA2 + PulserA1;
+				decimal ToplamLitre = Convert.ToDecimal(ToplamLitreMetni);
                 // Price and fuel code always come from the first row of Yakitlar. If that table is
                 // empty, this throws and the error goes to a message box, so the sale is neither
                 // shown nor saved.
@@ -979,7 +979,7 @@ namespace IxneTor
 			this.menuItem2 = new System.Windows.Forms.MenuItem();
 			this.lblToplamLitre = new System.Windows.Forms.Label();
 			this.lblToplamTutar = new System.Windows.Forms.Label();
-			this.statusBar = new System.Windows.Forms.Label();
+			this.lblSayacDurum = new System.Windows.Forms.Label();
 			this.lblBirimFiyat = new System.Windows.Forms.Label();
 			this.lblMerkezKontrol = new System.Windows.Forms.Label();
 			this.lblTankerPlaka = new System.Windows.Forms.Label();
@@ -1085,14 +1085,14 @@ namespace IxneTor
 			this.lblToplamTutar.TabIndex = 54;
 			this.lblToplamTutar.Text = "0";
 			// 
-			// statusBar
+			// lblSayacDurum
 			// 
-			this.statusBar.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(241)), ((System.Byte)(241)), ((System.Byte)(245)));
-			this.statusBar.Font = new System.Drawing.Font("Tahoma", 12F);
-			this.statusBar.Location = new System.Drawing.Point(24, 160);
-			this.statusBar.Name = "statusBar";
-			this.statusBar.Size = new System.Drawing.Size(371, 20);
-			this.statusBar.TabIndex = 55;
+			this.lblSayacDurum.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(241)), ((System.Byte)(241)), ((System.Byte)(245)));
+			this.lblSayacDurum.Font = new System.Drawing.Font("Tahoma", 12F);
+			this.lblSayacDurum.Location = new System.Drawing.Point(24, 160);
+			this.lblSayacDurum.Name = "lblSayacDurum";
+			this.lblSayacDurum.Size = new System.Drawing.Size(371, 20);
+			this.lblSayacDurum.TabIndex = 55;
 			// 
 			// lblBirimFiyat
 			// 
@@ -1201,7 +1201,7 @@ namespace IxneTor
 			this.Controls.Add(this.pictureBox3);
 			this.Controls.Add(this.lblToplamLitre);
 			this.Controls.Add(this.lblToplamTutar);
-			this.Controls.Add(this.statusBar);
+			this.Controls.Add(this.lblSayacDurum);
 			this.Controls.Add(this.lblBirimFiyat);
 			this.Controls.Add(this.lblMerkezKontrol);
 			this.Controls.Add(this.lblTankerPlaka);
