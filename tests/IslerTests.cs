@@ -18,14 +18,14 @@ namespace IxneTor.Tests
 		public void Tamamla(string kayit) { SatisIsleminiTamamla(kayit); }
 	}
 
-	// IxneTor's jobs through its own classes, against the stand-ins that stubs/standins.sh starts.
+	// What IxneTor does, through its own classes, against the stand-ins that stubs/standins.sh starts.
 	public class IslerTests
 	{
 		// A 35-byte sale record as 70 hex characters: bytes 12 to 19 carry 40,50 litres.
 		const string Kayit40_50 = "0000000000000000000000000005000400000000000000000000000000000000000000";
 		DB db = new DB();
 
-		// Job 3 as the user does it: the definitions dialog, a plate and a port, the button.
+		// The definitions as the user makes them: the definitions dialog, a plate and a port, the button.
 		static void Tanimla(string plaka)
 		{
 			using (frmAyar frm = new frmAyar())
@@ -161,7 +161,7 @@ namespace IxneTor.Tests
 			Assert.Equal(171, db.GetDataTable("Select HareketID from TankerSatislari where Kontrol=1").Rows.Count);
 		}
 
-		// Job 7: the watchdog's kill of the program's other copies spares its own process, which is to
+		// The watchdog's kill of the program's other copies spares its own process, which is to
 		// start the new copy; this test's process is a copy by name, and the test ends only if it lives.
 		[Fact]
 		public void BekciKendiSureciniOldurmez()
